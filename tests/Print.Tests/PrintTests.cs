@@ -1,4 +1,4 @@
-using System.Collections.Generic;
+using System.Windows.Forms;
 using Xunit;
 using static Print.Tests.Receipt;
 
@@ -31,6 +31,40 @@ namespace Print.Tests
             print.printName = "NoSuchPrinter";
             Assert.False(print.PrintDataTable("test", Data(""), Rows(), 2, Rows()));
             Assert.Contains("打印", Log().Substring(before.Length));
+        }
+
+        [Fact]
+        public void PreviewShowsTheReceiptAtZoomOne()
+        {
+            PrintPreviewDialog shown = null;
+            double zoom = 0;
+            string printer = null;
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    PrintPreviewDialog dialog = form as PrintPreviewDialog;
+                    if (dialog != null && dialog.Visible)
+                    {
+                        timer.Stop();
+                        shown = dialog;
+                        zoom = dialog.PrintPreviewControl.Zoom;
+                        printer = dialog.Document.PrinterSettings.PrinterName;
+                        dialog.Close();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            PrintFunction print = new PrintFunction();
+            print.printName = "PDF";
+            Assert.True(print.PrintDataTable("test", Data(""), Rows(), 3, Rows()));
+            timer.Dispose();
+            Assert.NotNull(shown);
+            Assert.Equal(1.0, zoom);
+            Assert.Equal("PDF", printer);
         }
     }
 }

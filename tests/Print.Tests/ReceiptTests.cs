@@ -126,7 +126,7 @@ namespace Print.Tests
             Assert.Equal("现金消费: 21(现金)", Line(text, "现金消费"));
             Assert.Equal("满100减10", Line(text, "满100减10"));
             Assert.Equal("代金券10", Line(text, "代金券10"));
-            Assert.Contains("开台时间: 2026-03-01 11:00:00", Line(text, "开台时间"));
+            Assert.Equal("开台时间: 2026-03-01 11:00:00", Line(text, "开台时间"));
             Assert.DoesNotContain("此单据不作结账单使用", text);
         }
 

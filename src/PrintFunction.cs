@@ -160,6 +160,7 @@ namespace Print
                     pre.PrintPreviewControl.Zoom = 1.0;
                     pre.WindowState = FormWindowState.Maximized;
                     pre.ShowDialog();//预览打印 
+                    pre.Dispose();
                 }
             }
             catch (System.Drawing.Printing.InvalidPrinterException ex)
@@ -172,9 +173,11 @@ namespace Print
                 Log.WriteSysLog("打印错误" + ex.ToString());
                 return false;
             }
-            // Dispose is skipped on the early returns and on exceptions. Only a successful print
-            // or preview reaches it.
-            Document.Dispose();
+            finally
+            {
+                // Runs on the early returns and on exceptions too, not only after a print or preview.
+                Document.Dispose();
+            }
             return true;
         }
 
@@ -223,6 +226,7 @@ namespace Print
             x = pWidth - Convert.ToInt16(ev.Graphics.MeasureString("*示例软件*4000-0000-00", prtTextSmallFont).Width);
             ev.Graphics.DrawString("*示例软件*4000-0000-00", prtTextSmallFont, Brushes.Black, x, y);
             y += rowOfUpDistance + (int)prtTextSmallFont.Height + rowOfDownDistance;//加行距
+            penDashDot.Dispose();
         }
         /// <summary>
         /// 打印单个菜品
@@ -396,6 +400,7 @@ namespace Print
             ev.Graphics.DrawString("　" + "                 -", prtTextFont2, Brushes.Black, x, y);
             y += rowOfUpDistance + (int)prtTextFont2.Height + rowOfDownDistance;//加行距
 
+            penDashDot.Dispose();
         }
 
 
@@ -509,6 +514,7 @@ namespace Print
             ev.Graphics.DrawString("打印时间:" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), prtTextFont2, Brushes.Black, x, y);
             y += rowOfUpDistance + (int)prtTextFont2.Height + rowOfDownDistance;//加行距
 
+            penDashDot.Dispose();
         }
 
         /// <summary>
@@ -678,6 +684,7 @@ namespace Print
             x = pWidth - Convert.ToInt16(ev.Graphics.MeasureString("*示例软件*4000-0000-00", prtTextSmallFont).Width);
             ev.Graphics.DrawString("*示例软件*4000-0000-00", prtTextSmallFont, Brushes.Black, x, y);
             y += rowOfUpDistance + (int)prtTextSmallFont.Height + rowOfDownDistance;//加行距
+            penDashDot.Dispose();
         }
 
         /// <summary>
@@ -1118,6 +1125,7 @@ namespace Print
                  x = pWidth - Convert.ToInt16(ev.Graphics.MeasureString("*示例软件*4000-0000-00", prtTextSmallFont).Width);
             ev.Graphics.DrawString("*示例软件*4000-0000-00", prtTextSmallFont, Brushes.Black, x, y);
             y += rowOfUpDistance + (int)prtTextSmallFont.Height + rowOfDownDistance;//加行距
+            penDashDot.Dispose();
         }
 
         /// <summary>
@@ -1311,6 +1319,7 @@ namespace Print
             ev.Graphics.DrawString("　" + "                 -", prtTextFont2, Brushes.Black, x, y);
             y += rowOfUpDistance + (int)prtTextFont2.Height + rowOfDownDistance;//加行距
 
+            penDashDot.Dispose();
         }
 
         //打印会员消费结算单
@@ -1559,6 +1568,7 @@ namespace Print
                 ev.Graphics.DrawString("*示例软件*4000-0000-00", prtTextSmallFont, Brushes.Black, x, y);
                 y += rowOfUpDistance + (int)prtTextSmallFont.Height + rowOfDownDistance;//加行距
             
+            penDashDot.Dispose();
         }
         //打印储值小票
         private void Document_PrintMoney(object sender, PrintPageEventArgs ev)
@@ -1723,6 +1733,7 @@ namespace Print
                 ev.Graphics.DrawString("*示例软件*4000-0000-00", prtTextSmallFont, Brushes.Black, x, y);
                 y += rowOfUpDistance + (int)prtTextSmallFont.Height + rowOfDownDistance;//加行距
             
+            penDashDot.Dispose();
         }
 
         //打印结算小票
@@ -1994,6 +2005,7 @@ namespace Print
             y += 15;
             ev.Graphics.DrawLine(penDashDot,left, y, width_all, y);
             y += rowOfUpDistance + rowOfDownDistance;//加行距
+            penDashDot.Dispose();
         }
 
         /// <summary>
@@ -2410,6 +2422,7 @@ namespace Print
                 ev.Graphics.DrawLine(penDashDot,left, y, width_all, y);
                 y += rowOfUpDistance + rowOfDownDistance;//加行距
             }
+            penDashDot.Dispose();
         }
 
         /// <summary>
@@ -2723,6 +2736,7 @@ namespace Print
             ev.Graphics.DrawLine(penDashDot,left, y, width_all, y);
             y += rowOfUpDistance + rowOfDownDistance;//加行距
 
+            penDashDot.Dispose();
         }
 
 
@@ -2888,6 +2902,7 @@ namespace Print
             ev.Graphics.DrawString("*示例软件*4000-0000-00", prtTextSmallFont, Brushes.Black, x, y);
             y += rowOfUpDistance + (int)prtTextSmallFont.Height + rowOfDownDistance;//加行距
 
+            penDashDot.Dispose();
         }
 
 

@@ -193,7 +193,6 @@ namespace Print
 
             int x = left;
             int y = top;
-            int width_tatal = top;
             Pen penDashDot = new Pen(Brushes.Black, 1);
             float[] dashValues = { 5, 1 };
             penDashDot.DashPattern = dashValues;
@@ -240,7 +239,6 @@ namespace Print
 
             int x = left;
             int y = top;
-            int width_tatal = top;
             Pen penDashDot = new Pen(Brushes.Black, 1);
             float[] dashValues = { 5, 1 };
             penDashDot.DashPattern = dashValues;
@@ -284,8 +282,6 @@ namespace Print
             // print time uses DateTime.Now without a shift.
             dt = dt.AddHours(8);
             string adddate = dt.ToString("yyyy-MM-dd HH:mm:ss");
-            dt = DateTime.Now;
-            string printdate = dt.ToString("yyyy-MM-dd HH:mm:ss");
             string workName = printedInfo["work_name"].ToString();
             string area = printedInfo["area_name"].ToString() + "(" + printedInfo["areacate_name"].ToString() + ")" + (Convert.ToInt16(printedInfo["ordergoods_isadd"]) == 1 ? "(加菜)" : "");
             string person = printedInfo["person_name"] == null ? "" : printedInfo["person_name"].ToString();
@@ -415,7 +411,6 @@ namespace Print
             rowOfUpDistance = 4;
             int x = left;
             int y = top;
-            int width_tatal = top;
             int i;
             Pen penDashDot = new Pen(Brushes.Black, 1);
             float[] dashValues = { 5, 1 };
@@ -427,14 +422,12 @@ namespace Print
             width[1] = 0;
             width[2] = 45;
             int width_all = width[0] + width[1] + width[2];
-            string adddate, printdate, workName, area, seat, person;
+            string adddate, workName, area, seat, person;
             // The header fields come from the first row only, so the list must have at least one
             // row or indexing throws, and the print fails as false.
             DateTime dt = Convert.ToDateTime(printedList[0]["ordergoods_adddate"].ToString());
             dt = dt.AddHours(8);
             adddate = dt.ToString("yyyy-MM-dd HH:mm:ss");
-            dt = DateTime.Now;
-            printdate = dt.ToString("yyyy-MM-dd HH:mm:ss");
             workName = printedList[0]["work_name"].ToString();
             area = printedList[0]["area_name"].ToString() + "(" + printedList[0]["areacate_name"].ToString() + ")"
                 + (Convert.ToInt16(printedList[0]["ordergoods_isadd"]) == 1 ? "(加菜)" : "");
@@ -528,7 +521,6 @@ namespace Print
             rowOfUpDistance = 4;
             int x = left;
             int y = top;
-            int width_tatal = top;
             int i;
             Pen penDashDot=new Pen(Brushes.Black, 1);
             float[] dashValues = { 5, 1 };
@@ -547,7 +539,7 @@ namespace Print
             string tel = printedInfo["store_tel"].ToString().Trim();
 
             string area = printedList[0]["area_name"].ToString().Trim() + "(" + printedList[0]["areacate_name"].ToString().Trim() + ")";
-            string sttime,seat,person,user,memo;
+            string sttime,seat,person,user;
 
             DateTime dt = Convert.ToDateTime(printedList[0]["ordergoods_opendate"].ToString());
             dt = dt.AddHours(8);
@@ -699,7 +691,6 @@ namespace Print
             rowOfUpDistance = 2;
             int x = left + 0;
             int y = top + 0;
-            int width_tatal = top;
             int i;
             Pen penDashDot = new Pen(Brushes.Black, 1);
             float[] dashValues = { 5, 1 };
@@ -721,9 +712,9 @@ namespace Print
             string area = printedList[0]["area_name"].ToString().Trim() + "(" + printedList[0]["areacate_name"].ToString().Trim() + ")";
             string seat = printedList[0]["ordergoods_seat"].ToString();
 
-            string adddate,opendate, person, user,memo,memoZ;
+            string adddate,opendate, person, user;
             short statu;
-            decimal xjfp, moneyZ, moneyYh, moneyF,moneyY;
+            decimal moneyZ, moneyF,moneyY;
 
 
             DateTime dt = Convert.ToDateTime(printedList[0]["ordergoods_opendate"].ToString());
@@ -1287,7 +1278,6 @@ namespace Print
             rowOfUpDistance = 4;
             int x = left;
             int y = top;
-            int width_tatal = top;
             Pen penDashDot = new Pen(Brushes.Black, 1);
             float[] dashValues = { 5, 1 };
             penDashDot.DashPattern = dashValues;
@@ -1329,7 +1319,6 @@ namespace Print
             rowOfUpDistance = 2;
             int x = left + 0;
             int y = top + 0;
-            int width_tatal = top;
             Pen penDashDot = new Pen(Brushes.Black, 1);
             float[] dashValues = { 5, 1 };
             penDashDot.DashPattern = dashValues;
@@ -1577,7 +1566,6 @@ namespace Print
             rowOfUpDistance = 2;
             int x = left + 0;
             int y = top + 0;
-            int width_tatal = top;
             Pen penDashDot = new Pen(Brushes.Black, 1);
             float[] dashValues = { 5, 1 };
             penDashDot.DashPattern = dashValues;
@@ -1743,7 +1731,6 @@ namespace Print
             rowOfUpDistance = 2;
             int x = left + 0;
             int y = top + 0;
-            int width_tatal = top;
             Pen penDashDot = new Pen(Brushes.Black, 1);
             float[] dashValues = { 5, 1 };
             penDashDot.DashPattern = dashValues;
@@ -2019,7 +2006,6 @@ namespace Print
             rowOfUpDistance = 2;
             int x = left + 0;
             int y = top + 0;
-            int width_tatal = top;
             Pen penDashDot = new Pen(Brushes.Black, 1);
             float[] dashValues = { 5, 1 };
             penDashDot.DashPattern = dashValues;
@@ -2490,7 +2476,6 @@ namespace Print
             rowOfUpDistance = 2;
             int x = left + 0;
             int y = top + 0;
-            int width_tatal = top;
             Pen penDashDot = new Pen(Brushes.Black, 1);
             float[] dashValues = { 5, 1 };
             penDashDot.DashPattern = dashValues;
@@ -2751,7 +2736,6 @@ namespace Print
             rowOfUpDistance = 2;
             int x = left + 0;
             int y = top + 0;
-            int width_tatal = top;
             Pen penDashDot = new Pen(Brushes.Black, 1);
             float[] dashValues = { 5, 1 };
             penDashDot.DashPattern = dashValues;

@@ -689,8 +689,8 @@ namespace Print
 
             rowOfDownDistance = 2;
             rowOfUpDistance = 2;
-            int x = left + 0;
-            int y = top + 0;
+            int x = left;
+            int y = top;
             int i;
             Pen penDashDot = new Pen(Brushes.Black, 1);
             float[] dashValues = { 5, 1 };
@@ -1317,8 +1317,8 @@ namespace Print
         {
             rowOfDownDistance = 2;
             rowOfUpDistance = 2;
-            int x = left + 0;
-            int y = top + 0;
+            int x = left;
+            int y = top;
             Pen penDashDot = new Pen(Brushes.Black, 1);
             float[] dashValues = { 5, 1 };
             penDashDot.DashPattern = dashValues;
@@ -1564,8 +1564,8 @@ namespace Print
         {
             rowOfDownDistance = 2;
             rowOfUpDistance = 2;
-            int x = left + 0;
-            int y = top + 0;
+            int x = left;
+            int y = top;
             Pen penDashDot = new Pen(Brushes.Black, 1);
             float[] dashValues = { 5, 1 };
             penDashDot.DashPattern = dashValues;
@@ -1729,8 +1729,8 @@ namespace Print
         {
             rowOfDownDistance = 2;
             rowOfUpDistance = 2;
-            int x = left + 0;
-            int y = top + 0;
+            int x = left;
+            int y = top;
             Pen penDashDot = new Pen(Brushes.Black, 1);
             float[] dashValues = { 5, 1 };
             penDashDot.DashPattern = dashValues;
@@ -1854,8 +1854,8 @@ namespace Print
             // Key suffix 0 is the online top-up, printed separately.
             for (int i = 0; i < 5; i++)
             {
-                decimal tempnum = Convert.ToDecimal(printedInfo["jiesuan_moneysnum_" + (i + 1) + ""]);
-                decimal tempmoney = Convert.ToDecimal(printedInfo["jiesuan_moneys_" + (i + 1) + ""]);
+                decimal tempnum = Convert.ToDecimal(printedInfo["jiesuan_moneysnum_" + (i + 1)]);
+                decimal tempmoney = Convert.ToDecimal(printedInfo["jiesuan_moneys_" + (i + 1)]);
                 if (tempnum != 0)
                 {
                     x = left;
@@ -1918,8 +1918,8 @@ namespace Print
             // i + 1.
             for (int i = 0; i < printedList2.Count; i++)
             {
-                decimal tempnum = Convert.ToDecimal(printedInfo["jiesuan_xjfnum_" + (i + 1) + ""]);
-                decimal tempmoney = Convert.ToDecimal(printedInfo["jiesuan_xjf_" + (i + 1) + ""]);
+                decimal tempnum = Convert.ToDecimal(printedInfo["jiesuan_xjfnum_" + (i + 1)]);
+                decimal tempmoney = Convert.ToDecimal(printedInfo["jiesuan_xjf_" + (i + 1)]);
                 if (tempnum != 0)
                 {
                     x = left;
@@ -2004,8 +2004,8 @@ namespace Print
         {
             rowOfDownDistance = 2;
             rowOfUpDistance = 2;
-            int x = left + 0;
-            int y = top + 0;
+            int x = left;
+            int y = top;
             Pen penDashDot = new Pen(Brushes.Black, 1);
             float[] dashValues = { 5, 1 };
             penDashDot.DashPattern = dashValues;
@@ -2199,8 +2199,8 @@ namespace Print
             // skip rule here has to be made there as well.
             for (int i = 0; i < 5; i++)
             {
-                decimal tempnum = Convert.ToDecimal(printedInfo["rijie_moneysnum_" + (i + 1) + ""]);
-                decimal tempmoney = Convert.ToDecimal(printedInfo["rijie_moneys_" + (i + 1) + ""]);
+                decimal tempnum = Convert.ToDecimal(printedInfo["rijie_moneysnum_" + (i + 1)]);
+                decimal tempmoney = Convert.ToDecimal(printedInfo["rijie_moneys_" + (i + 1)]);
                 if (tempnum != 0)
                 {
                     x = left;
@@ -2262,8 +2262,8 @@ namespace Print
 
             for (int i = 0; i < printedList2.Count; i++)
             {
-                decimal tempnum = Convert.ToDecimal(printedInfo["rijie_xjfnum_" + (i + 1) + ""]);
-                decimal tempmoney = Convert.ToDecimal(printedInfo["rijie_xjf_" + (i + 1) + ""]);
+                decimal tempnum = Convert.ToDecimal(printedInfo["rijie_xjfnum_" + (i + 1)]);
+                decimal tempmoney = Convert.ToDecimal(printedInfo["rijie_xjf_" + (i + 1)]);
                 if (tempnum != 0)
                 {
                     x = left;
@@ -2421,7 +2421,7 @@ namespace Print
             rowOfDownDistance = 2;
             rowOfUpDistance = 2;
            
-            int y = top + 0;
+            int y = top;
          
             y += rowOfUpDistance + (int)prtTitleFont.Height + rowOfDownDistance;//加行距
 
@@ -2433,7 +2433,7 @@ namespace Print
             y += ((rowOfUpDistance + (int)prtJiesuanFont.Height + rowOfDownDistance) * 43);
             for (int i = 0; i < 5; i++)
             {
-                decimal tempnum = Convert.ToDecimal(printedInfo["rijie_moneysnum_" + (i + 1) + ""]);
+                decimal tempnum = Convert.ToDecimal(printedInfo["rijie_moneysnum_" + (i + 1)]);
                 if (tempnum != 0)
                 {
                     y += rowOfUpDistance + (int)prtJiesuanFont.Height + rowOfDownDistance;//加行距
@@ -2449,7 +2449,7 @@ namespace Print
             // Document_PrintRijie that skips zero rows.
             for (int i = 0; i < printedList2.Count; i++)
             {
-                decimal tempnum = Convert.ToDecimal(printedInfo["rijie_xjfnum_" + (i + 1) + ""]);
+                decimal tempnum = Convert.ToDecimal(printedInfo["rijie_xjfnum_" + (i + 1)]);
                 if (tempnum != 0)
                 {
                     y += rowOfUpDistance + (int)prtJiesuanFont.Height + rowOfDownDistance;//加行距
@@ -2474,8 +2474,8 @@ namespace Print
         {
             rowOfDownDistance = 2;
             rowOfUpDistance = 2;
-            int x = left + 0;
-            int y = top + 0;
+            int x = left;
+            int y = top;
             Pen penDashDot = new Pen(Brushes.Black, 1);
             float[] dashValues = { 5, 1 };
             penDashDot.DashPattern = dashValues;
@@ -2591,8 +2591,8 @@ namespace Print
             y += rowOfUpDistance + (int)prtJiesuanFont.Height + rowOfDownDistance;//加行距
             for (int i = 0; i < 5; i++)
             {
-                decimal tempnum = Convert.ToDecimal(printedInfo["rijie_moneysnum_" + (i + 1) + ""]);
-                decimal tempmoney = Convert.ToDecimal(printedInfo["rijie_moneys_" + (i + 1) + ""]);
+                decimal tempnum = Convert.ToDecimal(printedInfo["rijie_moneysnum_" + (i + 1)]);
+                decimal tempmoney = Convert.ToDecimal(printedInfo["rijie_moneys_" + (i + 1)]);
                 if (tempnum != 0)
                 {
                     x = left;
@@ -2644,8 +2644,8 @@ namespace Print
             y += rowOfUpDistance + (int)prtJiesuanFont.Height + rowOfDownDistance;//加行距
             for (int i = 0; i < printedList2.Count; i++)
             {
-                decimal tempnum = Convert.ToDecimal(printedInfo["rijie_xjfnum_" + (i + 1) + ""]);
-                decimal tempmoney = Convert.ToDecimal(printedInfo["rijie_xjf_" + (i + 1) + ""]);
+                decimal tempnum = Convert.ToDecimal(printedInfo["rijie_xjfnum_" + (i + 1)]);
+                decimal tempmoney = Convert.ToDecimal(printedInfo["rijie_xjf_" + (i + 1)]);
                 if (tempnum != 0)
                 {
                     x = left;
@@ -2734,8 +2734,8 @@ namespace Print
         {
             rowOfDownDistance = 2;
             rowOfUpDistance = 2;
-            int x = left + 0;
-            int y = top + 0;
+            int x = left;
+            int y = top;
             Pen penDashDot = new Pen(Brushes.Black, 1);
             float[] dashValues = { 5, 1 };
             penDashDot.DashPattern = dashValues;

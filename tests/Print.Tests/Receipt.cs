@@ -1,8 +1,11 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using Xunit;
 
@@ -45,6 +48,11 @@ namespace Print.Tests
             List<Dictionary<string, object>> list = null, List<Dictionary<string, object>> list2 = null, int top = 0)
         {
             string[] before = Directory.GetFiles(Folder, "*.pdf");
+            // Mono keeps each print job's graphics handle in PrintingServicesUnix.doc_info until the
+            // job ends. A page handler that throws never ends its job, and once its handle is freed a
+            // later job can get the same one and fail with "Item has already been added".
+            ((Hashtable)typeof(PrintDocument).Assembly.GetType("System.Drawing.Printing.PrintingServicesUnix")
+                .GetField("doc_info", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
             PrintFunction print = new PrintFunction();
             print.printName = "PDF";
             print.Top = top;

@@ -48,11 +48,7 @@ namespace Print.Tests
             List<Dictionary<string, object>> list = null, List<Dictionary<string, object>> list2 = null, int top = 0)
         {
             string[] before = Directory.GetFiles(Folder, "*.pdf");
-            // Mono keeps each print job's graphics handle in PrintingServicesUnix.doc_info until the
-            // job ends. A page handler that throws never ends its job, and once its handle is freed a
-            // later job can get the same one and fail with "Item has already been added".
-            ((Hashtable)typeof(PrintDocument).Assembly.GetType("System.Drawing.Printing.PrintingServicesUnix")
-                .GetField("doc_info", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+            ClearLeftoverJobs();
             PrintFunction print = new PrintFunction();
             print.printName = "PDF";
             print.Top = top;
@@ -67,6 +63,17 @@ namespace Print.Tests
                 Thread.Sleep(100);
             }
             throw new TimeoutException("no PDF in " + Folder);
+        }
+
+        /// <summary>
+        /// Mono keeps each print job's graphics handle in PrintingServicesUnix.doc_info until the
+        /// job ends. A page handler that throws never ends its job, and once its handle is freed a
+        /// later job can get the same one and fail with "Item has already been added".
+        /// </summary>
+        public static void ClearLeftoverJobs()
+        {
+            ((Hashtable)typeof(PrintDocument).Assembly.GetType("System.Drawing.Printing.PrintingServicesUnix")
+                .GetField("doc_info", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
         }
 
         /// <summary>

@@ -317,10 +317,12 @@ namespace Print.Tests
             PrintFunction print = new PrintFunction();
             print.printName = "PDF";
             string before = Log();
+            ClearLeftoverJobs();
             Assert.False(print.PrintDataTable("goodsone", Data(GoodsOne.Replace("goods_name=宫保鸡丁;", "")), Rows(), 2, Rows()));
             Assert.Contains("KeyNotFoundException", Log().Substring(before.Length));
 
             before = Log();
+            ClearLeftoverJobs();
             Assert.False(print.PrintDataTable("goodszong", Data(""), Rows(), 2, Rows()));
             Assert.Contains("ArgumentOutOfRangeException", Log().Substring(before.Length));
         }
